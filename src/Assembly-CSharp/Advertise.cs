@@ -1,0 +1,11 @@
+using UnityEngine;
+
+//Advertise Script
+
+public class Advertise : MonoBehaviour {
+
+	public void Website() {
+		Application.OpenURL ("http://www.gamestudio.example");
+	}
+
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class StartGame : MonoBehaviour {
+
+
+	private float zeit;
+	private float CurrenTime;
+	private GameObject Button;
+	private GameObject Txt;
+	private GameObject click;
+	private int ButtonPressed;
+
+
+	void Start () {
+		Button = GameObject.Find("Button");
+		Txt = GameObject.Find("TextStart");
+		click = GameObject.Find("Klick");
+	}
+	
+	
+	void Update () {
+		zeit = Time.deltaTime;
+
+		if(ButtonPressed == 1) {
+			CurrenTime += zeit;
+		}
+		if(CurrenTime >= 0.5f) {
+			Application.LoadLevel("GameLev1");
+		}
+	}
+
+	public void GameStart () {
+		Txt.GetComponent<RectTransform>().Rotate(new Vector3(0, 0, 270));
+		
+		Button.GetComponent<RectTransform>().localEulerAngles = new Vector3(0, 0, 90);
+		ButtonPressed = 1;
+		click.GetComponent<AudioSource>().Play();
+	}
+}
