@@ -37,7 +37,7 @@ namespace UnityEngine {
 
 		public static int loadedLevel { get; private set; }
 		public static string loadedLevelName { get; private set; }
-		public static bool hasQuit { get; private set; }
+		public static bool hasQuit;
 
 		// The old scene's objects leave; the engine's part makes the new scene's.
 		public static void LoadLevel (string name) {

@@ -1,4 +1,5 @@
 // Stands in for the Unity engine, which is not rebuilt: a named object of the loaded scene and its components.
+using System;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -40,9 +41,13 @@ namespace UnityEngine {
 			return null;
 		}
 
+		public T AddComponent<T> () where T : Component {
+			return (T)AddComponent (typeof (T));
+		}
+
 		// A Transform, such as a RectTransform, takes the place of the one the object had.
-		public T AddComponent<T> () where T : Component, new() {
-			T component = new T ();
+		public Component AddComponent (Type type) {
+			Component component = (Component)Activator.CreateInstance (type);
 			component.gameObject = this;
 			if (component is Transform newTransform) {
 				components.Remove (transform);
