@@ -34,7 +34,7 @@ public class ControlRight : MonoBehaviour {
 		PlayerPrefs.SetFloat ("SY", 0.25f);
 		PlayerPrefs.SetFloat ("SZ", 0.25f);
 		PlayerPrefs.SetFloat ("angleR", 0);
-		PlayerPrefs.SetFloat ("angleF", 0);
+		PlayerPrefs.SetFloat ("angleL", 0);
 	}
 	
 	// Update is called once per frame
