@@ -38,7 +38,11 @@ public static class Engine {
 	// One frame; a scene asked for with LoadLevel replaces the old one at its end.
 	public static void Step () {
 		Frames (1);
-		if (Application.loadedLevelName == built) return;
+		if (Application.loadedLevelName != built) Open ();
+	}
+
+	// Builds the loaded scene and starts its scripts.
+	public static void Open () {
 		built = Application.loadedLevelName;
 		Console.WriteLine ("scene " + Application.loadedLevel + ": " + built);
 		Build (built);
@@ -89,7 +93,7 @@ public static class Engine {
 	}
 
 	// The level's own trigger class, by its number.
-	public static Type Trigger (int level) {
+	static Type Trigger (int level) {
 		string name = level == 1 ? "ScreenTrigger" : level <= 10 ? "ScreenTriggerL" + level : level == 11 ? "LevelTriggerL11" : level == 23 ? "LevelScript23" : "LevelScriptL" + level;
 		return typeof (ScreenTrigger).Assembly.GetType (name);
 	}
