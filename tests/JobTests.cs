@@ -306,17 +306,15 @@ public class JobTests : FreshScene {
 		Assert.InRange (least, -4, -3.5f);
 		Assert.InRange (most, 3.5f, 4);
 
-		Rigidbody2D[] bombs = { Script<Rigidbody2D> ("Blaster1"), Script<Rigidbody2D> ("Blaster2"), Script<Rigidbody2D> ("Blaster3") };
-		Rigidbody2D dropped = null;
-		for (int i = 0; i < 5000 && dropped == null; i++) {
+		foreach (string name in new[] { "Blaster1", "Blaster2", "Blaster3" }) {
+			Rigidbody2D bomb = Script<Rigidbody2D> (name);
+			for (int i = 0; i < 20000 && bomb.isKinematic; i++) Frames (1);
+			Assert.False (bomb.isKinematic);
+			bomb.gameObject.transform.position = new Vector3 (0, -5.1f, 0);
 			Frames (1);
-			dropped = Array.Find (bombs, bomb => !bomb.isKinematic);
+			Assert.True (bomb.isKinematic);
+			Assert.Equal (blaster.position, bomb.gameObject.transform.position);
 		}
-		Assert.NotNull (dropped);
-		dropped.gameObject.transform.position = new Vector3 (0, -5.1f, 0);
-		Frames (1);
-		Assert.True (dropped.isKinematic);
-		Assert.Equal (blaster.position, dropped.gameObject.transform.position);
 
 		GameObject falling = GameObject.Find ("CrossJump");
 		falling.transform.position = new Vector3 (0, -11.9f, 0);
