@@ -6,7 +6,7 @@ using UnityEngine;
 
 public static class Engine {
 
-	public static string built;
+	static string built;
 
 	public static void GiveScenes () {
 		Application.scenes = new List<string> { "StudioLogo", "GameLogo", "Menu", "MenuLevels", "TryAgain" };
@@ -20,11 +20,11 @@ public static class Engine {
 	}
 
 	// A UI object, whose transform is a RectTransform.
-	public static GameObject MakeUI (string name) {
+	static GameObject MakeUI (string name) {
 		return Make (name, typeof (RectTransform));
 	}
 
-	public static void StartScene () {
+	static void StartScene () {
 		foreach (GameObject obj in GameObject.scene.ToArray ())
 			if (obj.activeSelf) obj.SendMessage ("Start");
 	}
