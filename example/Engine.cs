@@ -98,7 +98,7 @@ public static class Engine {
 		return typeof (ScreenTrigger).Assembly.GetType (name);
 	}
 
-	// One layout serves every level. ControlLeft comes before ControlRight and StartText, as the steering and the start text need.
+	// One layout serves every level. ControlLeft comes before ControlRight, and both before StartText and Explo, which each frame hide what the controls show.
 	static void BuildLevel (int level) {
 		Make ("Back", typeof (BackBTN));
 		MakeUI ("StartBtn");
