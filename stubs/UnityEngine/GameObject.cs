@@ -60,8 +60,9 @@ namespace UnityEngine {
 		// Calls the method of that name, private ones too, on each of the object's scripts.
 		public void SendMessage (string methodName, object value = null) {
 			foreach (Component component in components.ToArray ()) {
+				if (!(component is MonoBehaviour)) continue;
 				MethodInfo method = component.GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				if (component is MonoBehaviour && method != null)
+				if (method != null)
 					method.Invoke (component, method.GetParameters ().Length == 0 ? null : new object[] { value });
 			}
 		}
