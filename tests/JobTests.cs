@@ -280,13 +280,15 @@ public class JobTests : FreshScene {
 	}
 
 	[Fact]
-	public void EachLevelsTriggerOpensTheNextLevelWhenTheCoursesEndEntersIt () {
+	public void EachLevelsTriggerOpensTheNextLevelOnlyWhenTheCoursesEndEntersIt () {
 		for (int level = 1; level <= 30; level++) {
 			Load ("GameLev" + level);
 			GameObject trigger = GameObject.Find ("ScreenTrigger");
 			Vector3 rightTop = Camera.main.ScreenToWorldPoint (new Vector3 (2 * Screen.width, Screen.height, 13));
 			Assert.Equal (rightTop, trigger.transform.position);
 			Assert.Equal (new Vector3 (rightTop.x, 73.68f, 13), GameObject.Find ("TrackTrigger").transform.position);
+			trigger.SendMessage ("OnTriggerEnter2D", GameObject.Find ("triangle").AddComponent<Collider2D> ());
+			Assert.Equal ("GameLev" + level, Application.loadedLevelName);
 			trigger.SendMessage ("OnTriggerEnter2D", Script<Collider2D> ("EndOfCourse"));
 			Assert.Equal ("GameLev" + (level + 1), Application.loadedLevelName);
 		}

@@ -48,14 +48,6 @@ public class RuleTests : FreshScene {
 	}
 
 	[Fact]
-	public void LevelTenOpensTheNextLevelOnlyForTheCoursesEnd () {
-		Load ("GameLev10");
-		GameObject other = Make ("Other", typeof (Collider2D));
-		GameObject.Find ("ScreenTrigger").SendMessage ("OnTriggerEnter2D", other.GetComponent<Collider2D> ());
-		Assert.Equal ("GameLev10", Application.loadedLevelName);
-	}
-
-	[Fact]
 	public void ObstaclesPushSpinAndWobbleWithinTheirBounds () {
 		Load ("GameLev1");
 		Script<StartButton> ("Canvas").Startknopf ();

@@ -24,8 +24,8 @@ public class ScreenTrigger : MonoBehaviour {
 	}
 
 	void OnTriggerEnter2D(Collider2D col) {
-		if (col.gameObject.tag == "EndOfCousrse") {}
-		Application.LoadLevel("GameLev2"); 
-		
+		if (col.gameObject.tag == "EndOfCousrse") {
+			Application.LoadLevel("GameLev2");
+		}
 	}
 }

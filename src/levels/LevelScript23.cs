@@ -36,12 +36,10 @@ public class LevelScript23 : MonoBehaviour {
 
 		if(col.gameObject.tag == "EndOfCousrse") 
 			{
-
-
+			//Level Sprung 0 > 0-30
+			Application.LoadLevel("GameLev24");
 			}
 
-        //Level Sprung 0 > 0-30
-        Application.LoadLevel("GameLev24");
 
 	}
 

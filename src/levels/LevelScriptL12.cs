@@ -36,10 +36,9 @@ public class LevelScriptL12 : MonoBehaviour {
 
 		if(col.gameObject.tag == "EndOfCousrse") 
 			{
-
+			Application.LoadLevel("GameLev13");
 
 			}
-       	Application.LoadLevel("GameLev13");
 
 
 

@@ -36,12 +36,10 @@ public class LevelScriptL17 : MonoBehaviour {
 
 		if(col.gameObject.tag == "EndOfCousrse") 
 			{
-
-
+			//Level Sprung 0 > 0-30
+			Application.LoadLevel("GameLev18");
 			}
 
-        //Level Sprung 0 > 0-30
-        Application.LoadLevel("GameLev18");
 
 	}
 

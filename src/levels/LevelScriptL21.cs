@@ -36,12 +36,10 @@ public class LevelScriptL21 : MonoBehaviour {
 
 		if(col.gameObject.tag == "EndOfCousrse") 
 			{
-
-
+			//Level Sprung 0 > 0-30
+			Application.LoadLevel("GameLev22");
 			}
 
-        //Level Sprung 0 > 0-30
-        Application.LoadLevel("GameLev22");
 
 	}
 

@@ -36,12 +36,10 @@ public class LevelScriptL24 : MonoBehaviour {
 
 		if(col.gameObject.tag == "EndOfCousrse") 
 			{
-
-
+			//Level Sprung 0 > 0-30
+			Application.LoadLevel("GameLev25");
 			}
 
-        //Level Sprung 0 > 0-30
-        Application.LoadLevel("GameLev25");
 
 	}
 

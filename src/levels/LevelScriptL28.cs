@@ -36,12 +36,10 @@ public class LevelScriptL28 : MonoBehaviour {
 
 		if(col.gameObject.tag == "EndOfCousrse") 
 			{
-
-
+			//Level Sprung 0 > 0-30
+			Application.LoadLevel("GameLev29");
 			}
 
-        //Level Sprung 0 > 0-30
-        Application.LoadLevel("GameLev29");
 
 	}
 

@@ -36,9 +36,9 @@ public class LevelTriggerL11 : MonoBehaviour {
 
 		if(col.gameObject.tag == "EndOfCousrse") 
 			{
+			//Level Sprung 0 > 0-30
+			Application.LoadLevel("GameLev12");
 			}
-        //Level Sprung 0 > 0-30
-        Application.LoadLevel("GameLev12");
 
 
 

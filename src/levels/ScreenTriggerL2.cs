@@ -36,11 +36,9 @@ public class ScreenTriggerL2 : MonoBehaviour {
 
 		if(col.gameObject.tag == "EndOfCousrse") 
 			{
-
-
+			//Level Sprung 0 > 0-30
+			Application.LoadLevel("GameLev3");
 			}
-        //Level Sprung 0 > 0-30
-        Application.LoadLevel("GameLev3");
 
 
 	}

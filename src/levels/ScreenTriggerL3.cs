@@ -36,11 +36,9 @@ public class ScreenTriggerL3 : MonoBehaviour {
 
 		if(col.gameObject.tag == "EndOfCousrse") 
 			{
-
-
+			//Level Sprung 0 > 0-30
+			Application.LoadLevel("GameLev4");
 			}
-        //Level Sprung 0 > 0-30
-        Application.LoadLevel("GameLev4");
 
 
 	}

@@ -36,12 +36,10 @@ public class ScreenTriggerL4 : MonoBehaviour {
 
 		if(col.gameObject.tag == "EndOfCousrse") 
 			{
-
-
+			//Level Sprung 0 > 0-30
+			Application.LoadLevel("GameLev5");
 			}
 
-        //Level Sprung 0 > 0-30
-        Application.LoadLevel("GameLev5");
 
 
 	}

@@ -34,10 +34,9 @@ public class ScreenTriggerL5 : MonoBehaviour {
 	{
 
 		if (col.gameObject.tag == "EndOfCousrse") {
-				
+			Application.LoadLevel ("GameLev6");
 		}
 
-		Application.LoadLevel ("GameLev6");
 	}
 }
 
@@ -75,10 +74,9 @@ public class ScreenTriggerL6 : MonoBehaviour {
 	{
 
 		if (col.gameObject.tag == "EndOfCousrse") {
-
+			Application.LoadLevel ("GameLev7");
 		}
 
-		Application.LoadLevel ("GameLev7");
 	}
 }
 
@@ -116,10 +114,9 @@ public class ScreenTriggerL7 : MonoBehaviour {
 	{
 
 		if (col.gameObject.tag == "EndOfCousrse") {
-
+			Application.LoadLevel ("GameLev8");
 		}
 
-		Application.LoadLevel ("GameLev8");
 	}
 }
 
@@ -157,10 +154,9 @@ public class ScreenTriggerL8 : MonoBehaviour {
 	{
 
 		if (col.gameObject.tag == "EndOfCousrse") {
-
+			Application.LoadLevel ("GameLev9");
 		}
 
-		Application.LoadLevel ("GameLev9");
 	}
 }
 
@@ -198,9 +194,8 @@ public class ScreenTriggerL9 : MonoBehaviour {
 	{
 
 		if (col.gameObject.tag == "EndOfCousrse") {
-
+			Application.LoadLevel ("GameLev10");
 		}
 
-		Application.LoadLevel ("GameLev10");
 	}
 }
