@@ -11,7 +11,7 @@ public class ScreenTrigger : MonoBehaviour {
 		obj = GameObject.Find ("TrackTrigger");
 		
 
-		Position = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width + Screen.width, (float)Screen.height, 13f));
+		Position = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width + Screen.width, Screen.height, 13f));
 		gameObject.transform.position = Position;
 
 		Neu = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width + Screen.width, 0f, 13f));
