@@ -6,9 +6,7 @@ public class ObjektSound : MonoBehaviour {
 
 	void Update () {
 
-		Vector3 y = gameObject.transform.position;
-
-		if(y.y <= 10){
+		if(gameObject.transform.position.y <= 10){
 
 			if(!gameObject.GetComponent<AudioSource> ().isPlaying){
 				gameObject.GetComponent<AudioSource> ().Play ();
