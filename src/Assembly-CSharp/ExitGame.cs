@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class ExitGame : MonoBehaviour {
 
-	float zeit, CurrenTime;
+	float zeit, CurrentTime;
 	GameObject Button, Txt, click;
 	int ButtonPressed = 0;
 
@@ -20,8 +20,8 @@ public class ExitGame : MonoBehaviour {
 
 		zeit = Time.deltaTime;
 
-		if (ButtonPressed == 1) CurrenTime += zeit;
-		if (CurrenTime >= 0.5f) Application.Quit();
+		if (ButtonPressed == 1) CurrentTime += zeit;
+		if (CurrentTime >= 0.5f) Application.Quit();
 		
 	}
 

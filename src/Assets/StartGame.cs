@@ -4,7 +4,7 @@ public class StartGame : MonoBehaviour {
 
 
 	private float zeit;
-	private float CurrenTime;
+	private float CurrentTime;
 	private GameObject Button;
 	private GameObject Txt;
 	private GameObject click;
@@ -22,9 +22,9 @@ public class StartGame : MonoBehaviour {
 		zeit = Time.deltaTime;
 
 		if(ButtonPressed == 1) {
-			CurrenTime += zeit;
+			CurrentTime += zeit;
 		}
-		if(CurrenTime >= 0.5f) {
+		if(CurrentTime >= 0.5f) {
 			Application.LoadLevel("GameLev1");
 		}
 	}

@@ -5,7 +5,7 @@ public class tryagain : MonoBehaviour {
 	private int CurrentLevel;
 
 	private float zeit;
-	private float CurrenTime;
+	private float CurrentTime;
 	private GameObject Button;
 	private GameObject TxtTry;
 	private GameObject ButtonMenu;
@@ -28,16 +28,16 @@ public class tryagain : MonoBehaviour {
 		zeit = Time.deltaTime;
 		
 		if(ButtonPressedTry == 1) {
-			CurrenTime += zeit;
+			CurrentTime += zeit;
 		}
-		if(ButtonPressedTry == 1 && CurrenTime >= 0.5f) {
+		if(ButtonPressedTry == 1 && CurrentTime >= 0.5f) {
 			PlayerPrefs.SetInt("Explosion", 0);
 			Application.LoadLevel(PlayerPrefs.GetInt("AktuellesLevel"));
 		}
 		if(ButtonPressedMenu == 1) {
-			CurrenTime += zeit;
+			CurrentTime += zeit;
 		}
-		if(ButtonPressedMenu == 1 && CurrenTime >= 0.5f) {
+		if(ButtonPressedMenu == 1 && CurrentTime >= 0.5f) {
 			PlayerPrefs.SetInt("Explosion", 0);
 			Application.LoadLevel("Menu");
 		}

@@ -4,7 +4,7 @@ public class MenuSelectMenu : MonoBehaviour {
 
 	private float zeit;
 
-	private float CurrenTime;
+	private float CurrentTime;
 
 	private GameObject ButtonMenu;
 
@@ -29,15 +29,15 @@ public class MenuSelectMenu : MonoBehaviour {
 
 		if(ButtonPressedTry == 1){
 
-			CurrenTime += zeit;
+			CurrentTime += zeit;
 		}
 
 		if(ButtonPressedMenu == 1){
 
-			CurrenTime += zeit;
+			CurrentTime += zeit;
 		}
 
-		if (ButtonPressedMenu == 1 && CurrenTime >= 0.5f) {
+		if (ButtonPressedMenu == 1 && CurrentTime >= 0.5f) {
 
 			Application.LoadLevel ("Menu");
 		}

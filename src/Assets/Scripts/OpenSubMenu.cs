@@ -4,7 +4,7 @@ public class OpenSubMenu : MonoBehaviour {
 
 	private float zeit;
 
-	private float CurrenTime;
+	private float CurrentTime;
 
 	private GameObject Button;
 
@@ -28,10 +28,10 @@ public class OpenSubMenu : MonoBehaviour {
 
 		if(ButtonPressed == 1){
 
-			CurrenTime += zeit;
+			CurrentTime += zeit;
 		}
 
-		if (CurrenTime >= 0.5f) {
+		if (CurrentTime >= 0.5f) {
 
 			Application.LoadLevel ("MenuLevels");
 		}
