@@ -15,14 +15,14 @@ public class ControlLeft : MonoBehaviour {
 	float ly = -2.38f;
 	float angleR, angleL;
 
-	GameObject obj1, obj2, rechts, links, PartRight, PartLeft, StartSprite;
+	GameObject roehre, mitte, rechts, links, PartRight, PartLeft, StartSprite;
 	GameObject SoundSteuer;
 	
 	// Use this for initialization
 	void Start () {
 		
-		obj1 = GameObject.Find ("röhre");
-		obj2 = GameObject.Find ("mitte");
+		roehre = GameObject.Find ("röhre");
+		mitte = GameObject.Find ("mitte");
 		rechts = GameObject.Find ("rechts");
 		links = GameObject.Find ("links");
 		PartRight = GameObject.Find ("Particleright");
@@ -43,8 +43,8 @@ public class ControlLeft : MonoBehaviour {
 	void Update () {
 
 		if (PlayerPrefs.GetInt ("StartBtn") == 1) {
-			obj1.SetActive (false);
-			obj2.SetActive (false);
+			roehre.SetActive (false);
+			mitte.SetActive (false);
 			rechts.SetActive (false);
 			links.SetActive (false);
 			PartRight.SetActive (false);
@@ -53,8 +53,8 @@ public class ControlLeft : MonoBehaviour {
 		}
 
 		if (PlayerPrefs.GetInt ("StartBtn") == 0) {
-			obj1.SetActive (true);
-			obj2.SetActive (true);
+			roehre.SetActive (true);
+			mitte.SetActive (true);
 			rechts.SetActive (true);
 			links.SetActive (true);
 			PartRight.SetActive (true);
@@ -81,7 +81,7 @@ public class ControlLeft : MonoBehaviour {
 			angleR = PlayerPrefs.GetFloat ("angleR");
 			angleL = PlayerPrefs.GetFloat ("angleL");
 
-			obj2.transform.localScale = new Vector3 (sxl, syl, szl);
+			mitte.transform.localScale = new Vector3 (sxl, syl, szl);
 			rechts.transform.position = new Vector3 (rx, ry, rz);
 			links.transform.position = new Vector3 (lx, ly, lz);
 			PartRight.transform.localEulerAngles = new Vector3(0, angleR, 0);

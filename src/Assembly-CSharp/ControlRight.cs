@@ -15,13 +15,13 @@ public class ControlRight : MonoBehaviour {
 	float lly = -2.38f;
 	float aR, aL;
 
-	GameObject obj, obj3, rechtsL, linksL, PartR, PartL;
+	GameObject obj, mitte, rechtsL, linksL, PartR, PartL;
 	GameObject SoundSteuer;
 
 	// Use this for initialization
 	void Start () {	
 
-		obj3 = GameObject.Find ("mitte");
+		mitte = GameObject.Find ("mitte");
 		rechtsL = GameObject.Find ("rechts");
 		linksL = GameObject.Find ("links");
 		PartR = GameObject.Find ("Particleright");
@@ -66,7 +66,7 @@ public class ControlRight : MonoBehaviour {
 			aR = PlayerPrefs.GetFloat ("angleR");
 			aL = PlayerPrefs.GetFloat ("angleL");
 
-			obj3.transform.localScale = new Vector3 (sx, sy, sz);
+			mitte.transform.localScale = new Vector3 (sx, sy, sz);
 			linksL.transform.position = new Vector3 (llx, lly, llz);
 			rechtsL.transform.position = new Vector3 (rlx, rly, rlz);
 			PartR.transform.localEulerAngles = new Vector3(0, aR, 0);
