@@ -7,9 +7,9 @@ public class BlasterCont : MonoBehaviour {
 
 	float r;
 	int newr;
-	GameObject obj1;
-	GameObject obj2;
-	GameObject obj3;
+	GameObject Blaster1;
+	GameObject Blaster2;
+	GameObject Blaster3;
 	GameObject Blaster;
 	Vector3 BlastNew;
 	int grav1, grav2, grav3;
@@ -22,9 +22,9 @@ public class BlasterCont : MonoBehaviour {
 
 	void Start () {
 	
-		obj1 = GameObject.Find ("Blaster1");
-		obj2 = GameObject.Find ("Blaster2");
-		obj3 = GameObject.Find ("Blaster3");
+		Blaster1 = GameObject.Find ("Blaster1");
+		Blaster2 = GameObject.Find ("Blaster2");
+		Blaster3 = GameObject.Find ("Blaster3");
 		Blaster = GameObject.Find ("Blaster");
 
 	}
@@ -49,33 +49,33 @@ public class BlasterCont : MonoBehaviour {
 			if (CurrentTime <=1) moveX =  Blaster.transform.position.x;
 			if (xTrue == 0) CurrentTime=0;
 
-			if (grav1 == 1) obj1.GetComponent<Rigidbody2D> ().isKinematic = false;
-			if (grav2 == 1) obj2.GetComponent<Rigidbody2D> ().isKinematic = false;
-			if (grav3 == 1) obj3.GetComponent<Rigidbody2D> ().isKinematic = false;
+			if (grav1 == 1) Blaster1.GetComponent<Rigidbody2D> ().isKinematic = false;
+			if (grav2 == 1) Blaster2.GetComponent<Rigidbody2D> ().isKinematic = false;
+			if (grav3 == 1) Blaster3.GetComponent<Rigidbody2D> ().isKinematic = false;
 
 	
-			if (obj1.transform.position.y < -5f) 
+			if (Blaster1.transform.position.y < -5f) 
 			{
 				xTrue=0;
 				grav1=0;
-				obj1.GetComponent<Rigidbody2D> ().isKinematic = true;
-				obj1.transform.position = Blastpos;
+				Blaster1.GetComponent<Rigidbody2D> ().isKinematic = true;
+				Blaster1.transform.position = Blastpos;
 			}
 
-			if (obj2.transform.position.y <-5f) 
+			if (Blaster2.transform.position.y <-5f) 
 			{
 				xTrue = 0;
 				grav2 = 0;
-				obj2.GetComponent<Rigidbody2D> ().isKinematic = true;
-				obj2.transform.position = Blastpos;
+				Blaster2.GetComponent<Rigidbody2D> ().isKinematic = true;
+				Blaster2.transform.position = Blastpos;
 			}
 
-			if (obj3.transform.position.y <-5f) 
+			if (Blaster3.transform.position.y <-5f) 
 			{
 				xTrue = 0;
 				grav3 = 0;
-				obj3.GetComponent<Rigidbody2D> ().isKinematic = true;
-				obj3.transform.position = Blastpos;
+				Blaster3.GetComponent<Rigidbody2D> ().isKinematic = true;
+				Blaster3.transform.position = Blastpos;
 			}
 
 		}
